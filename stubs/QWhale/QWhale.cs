@@ -68,8 +68,9 @@ namespace QWhale.Editor
         {
             get
             {
-                int iLine = GetLineFromCharIndex(SelectionStart);
-                return new Point(SelectionStart - GetFirstCharIndexFromLine(iLine), iLine);
+                // Line breaks are counted, since Mono's GetLineFromCharIndex counts from 1.
+                string sBefore = Text.Substring(0, SelectionStart);
+                return new Point(sBefore.Length - sBefore.LastIndexOf('\n') - 1, sBefore.Split('\n').Length - 1);
             }
         }
 
