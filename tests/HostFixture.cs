@@ -1,9 +1,7 @@
 using System;
 using System.IO;
-using System.Reflection;
 using System.Threading;
 using Fiddler;
-using RulesTab2;
 
 namespace RulesTab2.Tests
 {
@@ -47,12 +45,6 @@ namespace RulesTab2.Tests
         public void Run(Action actWork)
         {
             FiddlerApplication.UI.Invoke(actWork);
-        }
-
-        /// <summary>A private control of the editor, by its field name.</summary>
-        public T Control<T>(RulesEditor oEditor, string sName)
-        {
-            return (T)typeof(RulesEditor).GetField(sName, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(oEditor);
         }
 
         /// <summary>Closes the host window, which ends the host.</summary>
