@@ -106,8 +106,10 @@ namespace RulesTab2
             }
             catch (Exception eX)
             {
-                // A failed load is only written to trace, and no message is shown.
+                // A failed load is written to trace and shown, so the user does not take the
+                // editor's text for the rules file.
                 System.Diagnostics.Trace.WriteLine(eX.Message);
+                MessageBox.Show(eX.Message, "RulesTab2 Error");
             }
         }
 

@@ -81,6 +81,20 @@ namespace RulesTab2.Tests
                         Assert.Equal(txtScript.Text, Field<SyntaxEdit>(oNext, "txtScript").Text);
                     }
                 });
+                // A rules file that cannot be read is told of, not shown as an empty script.
+                using (new FileStream(sCustom, FileMode.Open, FileAccess.Read, FileShare.None))
+                {
+                    IAsyncResult oOpening = FiddlerApplication.UI.BeginInvoke((Func<RulesEditor>)(() => new RulesEditor()));
+                    Form oBox = null;
+                    for (int iWait = 0; (oBox == null) && (iWait < 50); iWait++)
+                    {
+                        Thread.Sleep(100);
+                        oBox = oHost.Run(() => Application.OpenForms.OfType<Form>().FirstOrDefault(oForm => oForm.Text == "RulesTab2 Error"));
+                    }
+                    Assert.NotNull(oBox);
+                    oHost.Run(() => oBox.Close());
+                    ((RulesEditor)FiddlerApplication.UI.EndInvoke(oOpening)).Dispose();
+                }
             }
             finally
             {
