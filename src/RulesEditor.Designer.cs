@@ -118,7 +118,7 @@ namespace RulesTab2
             this.pnlTopNav.Name = "pnlTopNav";
             this.pnlTopNav.Size = new System.Drawing.Size(493, 28);
             this.pnlTopNav.TabIndex = 0;
-            this.pnlTopNav.DoubleClick += new System.EventHandler(this.panel1_DoubleClick);
+            this.pnlTopNav.DoubleClick += new System.EventHandler(this.pnlTopNav_DoubleClick);
             // 
             // cbxClassView
             // 

@@ -164,7 +164,7 @@ namespace RulesTab2
             }
         }
 
-        private void panel1_DoubleClick(object sender, System.EventArgs e)
+        private void pnlTopNav_DoubleClick(object sender, System.EventArgs e)
         {
             this.txtScript.Outlining.CollapseToDefinitions();
         }
