@@ -33,7 +33,6 @@ namespace RulesTab2
                 MessageBox.Show("Type " + sClassName + " not found.  Are you running the latest version of Fiddler?", "Type Missing");
                 return;
             }
-            MemberInfo oMI;
             String sDescription = null;
             // Fields
             FieldInfo[] fields = tRef.GetFields();
@@ -43,8 +42,7 @@ namespace RulesTab2
                 ofi.ForeColor = System.Drawing.Color.Green;
                 if (oDescType != null)
                 {
-                    oMI = fi;
-                    Attribute[] oAttrs = Attribute.GetCustomAttributes(oMI, oDescType, false);
+                    Attribute[] oAttrs = Attribute.GetCustomAttributes(fi, oDescType, false);
                     // Fields with no description attribute are left out of the tree. Properties
                     // are kept with empty text, and events and methods are skipped.
                     if (oAttrs.Length == 0) continue;
@@ -64,8 +62,7 @@ namespace RulesTab2
                 opi.ForeColor = System.Drawing.Color.Blue;
                 if (oDescType != null)
                 {
-                    oMI = pi;
-                    Attribute oAttr = Attribute.GetCustomAttribute(oMI, oDescType);
+                    Attribute oAttr = Attribute.GetCustomAttribute(pi, oDescType);
                     if (oAttr == null)
                     {
                         sDescription = string.Empty;
@@ -82,13 +79,11 @@ namespace RulesTab2
             {
                 if (oDescType != null)
                 {
-                    oMI = ei;
-                    Attribute oAttr = Attribute.GetCustomAttribute(oMI, oDescType);
+                    Attribute oAttr = Attribute.GetCustomAttribute(ei, oDescType);
                     if (oAttr == null) continue;
                     sDescription = (string)(oAttr.GetType().InvokeMember("get_Description", System.Reflection.BindingFlags.Public | BindingFlags.Instance | BindingFlags.InvokeMethod, Type.DefaultBinder, oAttr, null));
                 }
-                string sEvtName = ei.Name;
-                TreeNode oei = new TreeNode(sEvtName);
+                TreeNode oei = new TreeNode(ei.Name);
                 oei.ToolTipText = sDescription;
                 oei.ForeColor = System.Drawing.Color.Purple;
                 oClassRoot.Nodes.Add(oei);
@@ -100,8 +95,7 @@ namespace RulesTab2
             {
                 if (oDescType != null)
                 {
-                    oMI = mi;
-                    Attribute oAttr = Attribute.GetCustomAttribute(oMI, oDescType);
+                    Attribute oAttr = Attribute.GetCustomAttribute(mi, oDescType);
                     if (oAttr == null) continue;
                     sDescription = (string)(oAttr.GetType().InvokeMember("get_Description", System.Reflection.BindingFlags.Public | BindingFlags.Instance | BindingFlags.InvokeMethod, Type.DefaultBinder, oAttr, null));
                 }

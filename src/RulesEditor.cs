@@ -43,7 +43,7 @@ namespace RulesTab2
         {
             // The info label shows the description that ClassExplorer stored as the node's
             // tooltip.
-            if (null != e.Node) { lblInfo.Text = e.Node.ToolTipText; };
+            if (null != e.Node) { lblInfo.Text = e.Node.ToolTipText; }
         }
 
         private void tv_Inspector_KeyDown(object sender, KeyEventArgs e)
@@ -121,9 +121,8 @@ namespace RulesTab2
             {
                 // API Additions
                 parserJSNet.CompletionRepository.RegisterDefaultAssemblies();
-                Assembly assembly = Assembly.GetEntryAssembly();
                 // Registering the entry assembly lets completion offer the proxy's own types.
-                parserJSNet.CompletionRepository.RegisterAssembly(assembly);
+                parserJSNet.CompletionRepository.RegisterAssembly(Assembly.GetEntryAssembly());
 
                 string filePath = CONFIG.GetPath("CustomRules");
                 // If no custom rules file exists, the sample is shown. Saving always writes the
